@@ -90,7 +90,83 @@ namespace QualeNex
             if (SyvonixAddIn.Context.Documents.Count > 0){
                 m_questions.CollectionChanged += new NotifyCollectionChangedEventHandler(m_questions_CollectionChanged);
                 m_view.SelectedQuestionChanged += new UserControl_QualeNexTaskPane.SelectedQuestionChangedDelegate(m_view_SelectedQuestionChanged);
+                SyvonixAddIn.Context.ActiveDocument.ContentControlOnEnter += Controller_ContentControlOnEnter;
+                SyvonixAddIn.Context.ActiveDocument.ContentControlAfterAdd += Controller_ContentControlAfterAdd;
+                SyvonixAddIn.Context.ActiveDocument.ContentControlBeforeDelete += Controller_ContentControlBeforeDelete;
                 loadDocumentItems();
+            }
+        }
+
+        /// <summary>
+        /// Gives back the questions stored in the document's content controls, then links each
+        /// question tree again, since the links are not part of the stored XML.
+        /// </summary>
+        private void loadDocumentItems()
+        {
+            foreach (ContentControl l_contentControl in Globals.Factory.GetVstoObject(SyvonixAddIn.Context.ActiveDocument).ContentControls)
+            {
+                loadContentControl(l_contentControl);
+            }
+            foreach (EQuestion l_question in m_questions.ToList())
+            {
+                mapContentControlQuestion(l_question);
+                listenChildrensEvent(l_question);
+            }
+        }
+
+        /// <summary>
+        /// Selects the question's text in the document, its content control's range or else its
+        /// bookmark's, unless the change came from the document itself.
+        /// </summary>
+        private void m_view_SelectedQuestionChanged(EQuestion p_question)
+        {
+            if (!m_lockSetSelectedQuestion && p_question != null)
+            {
+                if (m_objectControlMap.ContainsKey(p_question) && m_objectControlMap[p_question] != null)
+                {
+                    m_objectControlMap[p_question].Range.Select();
+                }
+                else if (SyvonixAddIn.Context.ActiveDocument.Bookmarks.Exists("bookmark" + p_question.Id))
+                {
+                    SyvonixAddIn.Context.ActiveDocument.Bookmarks["bookmark" + p_question.Id].Range.Select();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes every question, children included, into the document: a question without a
+        /// content control gets one over its bookmark, whose Tag names the XML part holding it; a
+        /// question that has one gets a new part from its current state, and the old part goes.
+        /// </summary>
+        public void saveObjects()
+        {
+            foreach (EQuestion l_question in m_questions)
+            {
+                saveQuestion(l_question);
+            }
+        }
+
+        private void saveQuestion(EQuestion p_question)
+        {
+            Microsoft.Office.Core.CustomXMLParts l_xmlParts = Globals.Factory.GetVstoObject(SyvonixAddIn.Context.ActiveDocument).CustomXMLParts;
+            if (m_objectControlMap.ContainsKey(p_question) && m_objectControlMap[p_question] != null)
+            {
+                ContentControl l_contentControl = m_objectControlMap[p_question];
+                Microsoft.Office.Core.CustomXMLPart l_oldXmlPart = l_xmlParts.SelectByID(l_contentControl.Tag);
+                l_contentControl.Tag = l_xmlParts.Add(XmlEntitiesGenerator.generateObjectXML(p_question)).Id;
+                if (l_oldXmlPart != null)
+                {
+                    l_oldXmlPart.Delete();
+                }
+            }
+            else
+            {
+                Range l_range = SyvonixAddIn.Context.ActiveDocument.Bookmarks["bookmark" + p_question.Id].Range;
+                createContentControl(WdContentControlType.wdContentControlRichText, p_question.LongCaption, p_question, l_range);
+            }
+            foreach (EQuestion l_child in p_question.Childrens)
+            {
+                saveQuestion(l_child);
             }
         }
 
@@ -418,31 +494,31 @@ namespace QualeNex
                                 createItems(createAnswer, p_itemType);
                                 break;
                             case ItemType.SINGLE:
-                                createQuestion(QuestionType.Single, m_selectedRange.Text, m_selectedRange);
+                                createQuestion(QuestionType.SINGLE_QUESTION, m_selectedRange.Text, m_selectedRange);
                                 break;
                             case ItemType.MULTIPLE:
-                                createQuestion(QuestionType.Multiple, m_selectedRange.Text, m_selectedRange);
+                                createQuestion(QuestionType.MULTIPLE_QUESTION, m_selectedRange.Text, m_selectedRange);
                                 break;
                             case ItemType.DATE:
-                                createQuestion(QuestionType.Date, m_selectedRange.Text, m_selectedRange);
+                                createQuestion(QuestionType.DATE_QUESTION, m_selectedRange.Text, m_selectedRange);
                                 break;
                             case ItemType.ITEM:
                                 createItems(createLoopItem, p_itemType);
                                 break;
                             case ItemType.LOOP_SINGLE:
-                                createQuestion(QuestionType.Loop_Single, m_selectedRange.Text, m_selectedRange);
+                                createQuestion(QuestionType.LOOP_SINGLE_QUESTION, m_selectedRange.Text, m_selectedRange);
                                 break;
                             case ItemType.LOOP_MULTIPLE:
-                                createQuestion(QuestionType.Loop_Multiple, m_selectedRange.Text, m_selectedRange);
+                                createQuestion(QuestionType.LOOP_MULTIPLE_QUESTION, m_selectedRange.Text, m_selectedRange);
                                 break;
                             case ItemType.NUMERIC:
-                                createQuestion(QuestionType.Numeric, m_selectedRange.Text, m_selectedRange);
+                                createQuestion(QuestionType.NUMERIC_QUESTION, m_selectedRange.Text, m_selectedRange);
                                 break;
                             case ItemType.OPEN:
-                                createQuestion(QuestionType.Open, m_selectedRange.Text, m_selectedRange);
+                                createQuestion(QuestionType.OPEN_QUESTION, m_selectedRange.Text, m_selectedRange);
                                 break;
                             case ItemType.CHAPTER:
-                                createQuestion(QuestionType.Chapter, m_selectedRange.Text, m_selectedRange);
+                                createQuestion(QuestionType.CHAPTER_QUESTION, m_selectedRange.Text, m_selectedRange);
                                 break;
                             default:
                                 break;
@@ -660,11 +736,11 @@ namespace QualeNex
 
             if (res && !typeOk) {
                 if (expectedQuestionType == ItemType.CLOSED) {
-                    p_questionOfItem.Type = QuestionType.Single;
+                    p_questionOfItem.Type = QuestionType.SINGLE_QUESTION;
                 }
                 if (expectedQuestionType == ItemType.LOOP)
                 {
-                    p_questionOfItem.Type = QuestionType.Loop_Single;
+                    p_questionOfItem.Type = QuestionType.LOOP_SINGLE_QUESTION;
                 }
             }
 

@@ -29,6 +29,14 @@ namespace QualeNex
 		#region Private Methods
 
 		/// <summary>
+		/// The controller the add-in created at start.
+		/// </summary>
+		private Controller CurrentController
+		{
+			get { return SyvonixAddIn.CurrentController; }
+		}
+
+		/// <summary>
 		/// Creates the new item and show the pane.
 		/// </summary>
 		/// <param name="p_itemType">Type of the item.</param>

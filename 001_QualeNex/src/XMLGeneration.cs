@@ -141,13 +141,13 @@ public class XMLGeneration
         l_xQuestion.Add(new XAttribute(ConstantXML.ORDER, p_question.Order));
         l_xQuestion.Add(new XAttribute(ConstantXML.ELEMENTTYPE, getElementType(p_question.Type)));
         // Only multiple-choice questions get a maximum response count.
-        if (p_question.Type == QuestionType.MULTIPLECHOICE)
+        if (p_question.Type == QuestionType.MULTIPLE_QUESTION)
         {
             l_xQuestion.Add(new XAttribute(ConstantXML.MAXRESPONSE, p_question.MaxResponseNumber));
         }
         // Loops skip the caption and options below: createTableQuestion writes their shortcut and
         // caption, and an inner question holds the real text.
-        if (p_question.Type == QuestionType.SIMPLELOOP || p_question.Type == QuestionType.MULTIPLELOOP)
+        if (p_question.Type == QuestionType.LOOP_SINGLE_QUESTION || p_question.Type == QuestionType.LOOP_MULTIPLE_QUESTION)
         {
             createTableQuestion(l_xQuestion, p_question);
         }
@@ -159,15 +159,15 @@ public class XMLGeneration
             l_xQuestion.Add(new XAttribute(ConstantXML.SHORTCUT, p_question.Shortcut));
             // A null caption makes this element throw when its Value is set.
             addLongCaption(p_question.LongCaption, l_xQuestion);
-            if (p_question.Type == QuestionType.DATE)
+            if (p_question.Type == QuestionType.DATE_QUESTION)
             {
                 addDateAttributes(l_xQuestion, p_question);
             }
-            else if (p_question.Type == QuestionType.NUMERIC)
+            else if (p_question.Type == QuestionType.NUMERIC_QUESTION)
             {
                 addNumericAttributes(l_xQuestion, p_question);
             }
-            else if (p_question.Type == QuestionType.MULTIPLECHOICE || p_question.Type == QuestionType.SIMPLECHOICE)
+            else if (p_question.Type == QuestionType.MULTIPLE_QUESTION || p_question.Type == QuestionType.SINGLE_QUESTION)
             {
                 l_xQuestion.Add(createModalities(p_question));
             }
@@ -189,7 +189,7 @@ public class XMLGeneration
     {
         switch (p_questiontype)
         {
-            case QuestionType.SIMPLELOOP: case QuestionType.MULTIPLELOOP:
+            case QuestionType.LOOP_SINGLE_QUESTION: case QuestionType.LOOP_MULTIPLE_QUESTION:
                 return ConstantXML.LOOP;
             default:
                 return ConstantXML.QUESTIONTYPEVALUE;
@@ -213,9 +213,9 @@ public class XMLGeneration
     {
         // A single loop holds a single-choice inner question and a multiple loop a multiple-choice
         // one.
-        QuestionType l_childType = QuestionType.SIMPLECHOICE;
-        if (p_question.Type == QuestionType.MULTIPLELOOP)
-            l_childType = QuestionType.MULTIPLECHOICE;
+        QuestionType l_childType = QuestionType.SINGLE_QUESTION;
+        if (p_question.Type == QuestionType.LOOP_MULTIPLE_QUESTION)
+            l_childType = QuestionType.MULTIPLE_QUESTION;
         // Example: ITEMS + "Q1" gives "ITEMSQ1"; the result is cut to at most 49 characters.
         String l_shortcut = ConstantXML.ITEMS + p_question.Shortcut;
         p_xQuestion.Add(new XAttribute(ConstantXML.SHORTCUT, l_shortcut.Substring(0, Math.Min(49, l_shortcut.Length))));
@@ -244,7 +244,7 @@ public class XMLGeneration
         // are never reset: with two questions of three answers each, ids run 1-3 and 4-6.
         XElement l_xModalities = new XElement(ConstantXML.MODALITIES);
         // Date, numeric, open and chapter questions get an empty options element.
-        if (p_question.Type == QuestionType.MULTIPLECHOICE || p_question.Type == QuestionType.SIMPLECHOICE)
+        if (p_question.Type == QuestionType.MULTIPLE_QUESTION || p_question.Type == QuestionType.SINGLE_QUESTION)
         {
             if (p_question.Answers != null)
             {
@@ -255,7 +255,7 @@ public class XMLGeneration
                 }
             }
         }
-        else if (p_question.Type == QuestionType.SIMPLELOOP || p_question.Type == QuestionType.MULTIPLELOOP)
+        else if (p_question.Type == QuestionType.LOOP_SINGLE_QUESTION || p_question.Type == QuestionType.LOOP_MULTIPLE_QUESTION)
         {
             if (p_question.Items != null)
             {
@@ -341,14 +341,14 @@ public class XMLGeneration
     /// <returns>int - Valeur caractérisant le type de la date</returns>
     private int getDateType(DateType p_dateType)
     {
-        // Unknown date types fall back to 0, the same value as day-month-year.
+        // Unknown date types fall back to 0, the same value as DATE_ONLY.
         switch (p_dateType)
         {
-            case DateType.DAYMONTHYEAR:
+            case DateType.DATE_ONLY:
                 return 0;
-            case DateType.MONTHYEAR:
+            case DateType.TIME_ONLY:
                 return 1;
-            case DateType.YEAR:
+            case DateType.DATETIME:
                 return 2;
             default:
                 return 0;
@@ -359,17 +359,17 @@ public class XMLGeneration
     {
         switch (p_questionType)
         {
-            case QuestionType.SIMPLECHOICE: case QuestionType.MULTIPLECHOICE:
+            case QuestionType.SINGLE_QUESTION: case QuestionType.MULTIPLE_QUESTION:
                 return ConstantXML.CLOSEDQUESTIONVALUE;
-            case QuestionType.DATE:
+            case QuestionType.DATE_QUESTION:
                 return ConstantXML.DATEQUESTIONVALUE;
-            case QuestionType.NUMERIC:
+            case QuestionType.NUMERIC_QUESTION:
                 return ConstantXML.NUMERICQUESTIONVALUE;
-            case QuestionType.OPEN:
+            case QuestionType.OPEN_QUESTION:
                 return ConstantXML.OPENQUESTIONVALUE;
-            case QuestionType.SIMPLELOOP: case QuestionType.MULTIPLELOOP:
+            case QuestionType.LOOP_SINGLE_QUESTION: case QuestionType.LOOP_MULTIPLE_QUESTION:
                 return ConstantXML.LOOPQUESTIONVALUE;
-            case QuestionType.CHAPTER:
+            case QuestionType.CHAPTER_QUESTION:
                 return ConstantXML.CHAPTERQUESTIONVALUE;
             default:
                 // A null result makes the XAttribute in createQuestion throw.

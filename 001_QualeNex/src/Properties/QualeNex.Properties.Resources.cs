@@ -63,7 +63,7 @@ namespace QualeNex.Properties {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à C:\Program Files %28x86%29\Syvonix\Syvonix Design 5.1\SyvonixDesign.exe.
+        ///   Recherche une chaîne localisée semblable à /Syvonix/Syvonix Design 5.1/SyvonixDesign.exe.
         /// </summary>
         internal static string ASKIADESIGNPATH {
             get {
@@ -72,7 +72,7 @@ namespace QualeNex.Properties {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à C:\Program Files (x86)\Askia\Syvonix Design 5.1\SyvonixDesign.exe.
+        ///   Recherche une chaîne localisée semblable à /Syvonix/Syvonix Design 5.1/SyvonixDesign.exe.
         /// </summary>
         internal static string ASKIADESIGNPATHX86 {
             get {
@@ -153,7 +153,7 @@ namespace QualeNex.Properties {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à 0.
+        ///   Recherche une chaîne localisée semblable à False.
         /// </summary>
         internal static string DEFAULTADDTOEND {
             get {
@@ -162,7 +162,7 @@ namespace QualeNex.Properties {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à 0.
+        ///   Recherche une chaîne localisée semblable à False.
         /// </summary>
         internal static string DEFAULTALLOWDONTKNOW {
             get {
