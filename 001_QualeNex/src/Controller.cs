@@ -690,6 +690,7 @@ namespace QualeNex
                 m_view.setSelectedQuestion(questionOfItem);
             }
             else {
+                m_lockSetSelectedQuestion = false;
                 showError(ConstantMessages.NOASSOCIATEDQUESTION);
             }
 
@@ -858,6 +859,7 @@ namespace QualeNex
                     updateQuestionOrders(m_view.SelectedQuestion.Order, insertList);
                     question.Parent = m_view.SelectedQuestion.Parent;
                     insertList.Add(question);
+                    m_maxOrder++;
                 }
                 
 
