@@ -45,7 +45,7 @@ namespace WordHost
             m_textBox.ScrollBars = ScrollBars.Vertical;
             m_textBox.Dock = DockStyle.Fill;
             m_textBox.Font = new System.Drawing.Font(FontFamily.GenericSerif, 12);
-            m_textBox.Text = m_document.Content.Text.Replace("\r", "\r\n");
+            m_textBox.Text = m_document.Content.Text.Replace("\r", "\n").Replace('\t', '\u2192');
             m_textBox.MouseUp += (p_sender, p_event) => selectFromTextBox();
             m_textBox.KeyUp += (p_sender, p_event) => selectFromTextBox();
             m_panePanel.Dock = DockStyle.Right;
@@ -147,25 +147,16 @@ namespace WordHost
         }
 
         /// <summary>
-        /// The text box shows each paragraph mark "\r" as "\r\n": a document position is the
-        /// text box position less the line feeds before it.
+        /// The text box shows each paragraph mark "\r" as "\n" and each tab as an arrow, as Word
+        /// shows formatting marks, so its positions are the document's; under Mono its
+        /// SelectionLength is off over several lines, its SelectedText is not.
         /// </summary>
-        private int toDocument(int p_position)
-        {
-            return p_position - m_textBox.Text.Substring(0, p_position).Count(l_character => l_character == '\n');
-        }
-
-        private int toTextBox(int p_position)
-        {
-            return p_position + m_document.Content.Text.Substring(0, p_position).Count(l_character => l_character == '\r');
-        }
-
         private void selectFromTextBox()
         {
             if (!m_selecting)
             {
                 m_selecting = true;
-                m_application.Selection.SetRange(toDocument(m_textBox.SelectionStart), toDocument(m_textBox.SelectionStart + m_textBox.SelectionLength));
+                m_application.Selection.SetRange(m_textBox.SelectionStart, m_textBox.SelectionStart + m_textBox.SelectedText.Length);
                 m_selecting = false;
                 showSelection();
             }
@@ -180,7 +171,7 @@ namespace WordHost
             if (!m_selecting)
             {
                 m_selecting = true;
-                m_textBox.Select(toTextBox(l_selection.Start), toTextBox(l_selection.End) - toTextBox(l_selection.Start));
+                m_textBox.Select(l_selection.Start, l_selection.End - l_selection.Start);
                 m_selecting = false;
             }
         }
