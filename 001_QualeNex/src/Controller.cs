@@ -148,9 +148,9 @@ namespace QualeNex
 
         private void saveQuestion(EQuestion p_question)
         {
-            Microsoft.Office.Core.CustomXMLParts l_xmlParts = Globals.Factory.GetVstoObject(SyvonixAddIn.Context.ActiveDocument).CustomXMLParts;
             if (m_objectControlMap.ContainsKey(p_question) && m_objectControlMap[p_question] != null)
             {
+                Microsoft.Office.Core.CustomXMLParts l_xmlParts = Globals.Factory.GetVstoObject(SyvonixAddIn.Context.ActiveDocument).CustomXMLParts;
                 ContentControl l_contentControl = m_objectControlMap[p_question];
                 Microsoft.Office.Core.CustomXMLPart l_oldXmlPart = l_xmlParts.SelectByID(l_contentControl.Tag);
                 l_contentControl.Tag = l_xmlParts.Add(XmlEntitiesGenerator.generateObjectXML(p_question)).Id;
