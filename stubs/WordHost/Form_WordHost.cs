@@ -156,9 +156,9 @@ namespace WordHost
             if (!m_selecting)
             {
                 m_selecting = true;
+                // SetRange raises WindowSelectionChange, which shows the new selection's status.
                 m_application.Selection.SetRange(m_textBox.SelectionStart, m_textBox.SelectionStart + m_textBox.SelectedText.Length);
                 m_selecting = false;
-                showSelection();
             }
         }
 

@@ -20,11 +20,6 @@ namespace QualeNex.Tests
             return l_word;
         }
 
-        private static CustomXMLPart partOf(WordSession p_word, ContentControl p_contentControl)
-        {
-            return p_word.Document.CustomXMLParts.SelectByID(p_contentControl.Tag);
-        }
-
         [Fact]
         public void savingThenReopeningGivesTheQuestionsBack()
         {
@@ -64,7 +59,7 @@ namespace QualeNex.Tests
             l_question.IsAllowDontKnow = true;
             l_question.Shortcut = "colour";
 
-            CustomXMLPart l_part = partOf(l_word, l_word.Document.ContentControls.Single());
+            CustomXMLPart l_part = l_word.Document.CustomXMLParts.SelectByID(l_word.Document.ContentControls.Single().Tag);
             Assert.Equal("true", l_part.SelectSingleNode("//EQuestion/IsAllowDontKnow").Text);
             Assert.Equal("colour", l_part.SelectSingleNode("//EQuestion/Shortcut").Text);
         }
