@@ -100,9 +100,11 @@ namespace QualeNex_View
         /// <summary>
         /// Rebuilds the tree and listens to every question, and to its answers, items and children,
         /// so that any change shows; a selected question that left the tree is no longer selected.
+        /// The rebuild alone selects nothing: the tree's own selections meanwhile are not heard.
         /// </summary>
         private void refresh()
         {
+            m_treeView.AfterSelect -= m_treeView_AfterSelect;
             m_treeView.BeginUpdate();
             m_treeView.Nodes.Clear();
             addQuestionNodes(m_treeView.Nodes, m_questions);
@@ -115,6 +117,7 @@ namespace QualeNex_View
             }
             m_treeView.SelectedNode = l_selectedNode;
             m_treeView.EndUpdate();
+            m_treeView.AfterSelect += m_treeView_AfterSelect;
         }
 
         private void addQuestionNodes(TreeNodeCollection p_nodes, ObservableCollection<EQuestion> p_questions)

@@ -54,12 +54,20 @@ namespace QualeNex.Tests
         public void aPropertyEditedInThePaneIsWrittenIntoTheQuestionsPart()
         {
             WordSession l_word = sessionWithASavedQuestion();
-            EQuestion l_question = l_word.Questions.Single();
+            l_word.mark("Green", "button_questionNumeric");
+            ((ControllerFacade)l_word.AddIn.AutomationObject).saveObjects();
+            EQuestion l_question = l_word.Questions.First();
+            l_word.Tree.SelectedNode = l_word.Tree.Nodes[0];
+            string l_selectedText = l_word.SelectedText;
 
             l_question.IsAllowDontKnow = true;
             l_question.Shortcut = "colour";
 
-            CustomXMLPart l_part = l_word.Document.CustomXMLParts.SelectByID(l_word.Document.ContentControls.Single().Tag);
+            // The rebuilt tree keeps the question selected, and Word's selection stays.
+            Assert.Same(l_question, l_word.Pane.SelectedQuestion);
+            Assert.Same(l_question, l_word.Tree.SelectedNode.Tag);
+            Assert.Equal(l_selectedText, l_word.SelectedText);
+            CustomXMLPart l_part = l_word.Document.CustomXMLParts.SelectByID(l_word.Document.ContentControls.First().Tag);
             Assert.Equal("true", l_part.SelectSingleNode("//EQuestion/IsAllowDontKnow").Text);
             Assert.Equal("colour", l_part.SelectSingleNode("//EQuestion/Shortcut").Text);
         }
