@@ -55,7 +55,6 @@ namespace QualeNex.Tests
         {
             WordSession l_word = sessionWithASavedQuestion();
             l_word.mark("Green", "button_questionNumeric");
-            ((ControllerFacade)l_word.AddIn.AutomationObject).saveObjects();
             EQuestion l_question = l_word.Questions.First();
             l_word.Tree.SelectedNode = l_word.Tree.Nodes[0];
             string l_selectedText = l_word.SelectedText;
@@ -67,7 +66,7 @@ namespace QualeNex.Tests
             Assert.Same(l_question, l_word.Pane.SelectedQuestion);
             Assert.Same(l_question, l_word.Tree.SelectedNode.Tag);
             Assert.Equal(l_selectedText, l_word.SelectedText);
-            CustomXMLPart l_part = l_word.Document.CustomXMLParts.SelectByID(l_word.Document.ContentControls.First().Tag);
+            CustomXMLPart l_part = l_word.Document.CustomXMLParts.SelectByID(l_word.Document.ContentControls.Single().Tag);
             Assert.Equal("true", l_part.SelectSingleNode("//EQuestion/IsAllowDontKnow").Text);
             Assert.Equal("colour", l_part.SelectSingleNode("//EQuestion/Shortcut").Text);
         }
