@@ -251,13 +251,15 @@ namespace QualeNex
                 m_controlObjectMap.Add(p_question.Id, p_question);
                 m_objectControlMap.Add(p_question, getContentControlById(p_question.Id));
             }
-            if(p_question.Childrens.Count>0){
+            if(p_question.Childrens!=null && p_question.Childrens.Count>0){
                 foreach (EQuestion child in p_question.Childrens)
                 {
+                    // The parent is set first: removing the child from the top-level list then only
+                    // rewrites its ParentId, instead of deleting its control.
+                    child.Parent = p_question;
                     if (m_questions.Contains(child)) {
                         m_questions.Remove(child);
                     }
-                    child.Parent = p_question;
                     mapContentControlQuestion(child);
                 }
             }
@@ -528,6 +530,8 @@ namespace QualeNex
             }
             catch (Exception e)
             {
+                // An error in the middle of createItems must not leave the selection lock raised.
+                m_lockSetSelectedQuestion = false;
                 showError(e.Message);
             }
         }
