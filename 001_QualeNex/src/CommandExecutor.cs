@@ -57,6 +57,7 @@ namespace QualeNex
                 // Reading to the end drains the pipe so the child cannot stall on a full buffer,
                 // and holds the caller until output ends.
                 proc.StandardOutput.ReadToEnd();
+                proc.Dispose();
             }
             else
             {

@@ -560,9 +560,10 @@ namespace QualeNex
                         }
                         else
                         {
-                            // A refusal on any control cancels the whole creation, but controls
-                            // already accepted earlier in the loop stay removed.
+                            // A refusal on any control cancels the whole creation and leaves the
+                            // later controls alone; controls accepted earlier stay removed.
                             res = false;
+                            break;
                         }
                     }
                     else{
@@ -789,8 +790,9 @@ namespace QualeNex
             if (sender.GetType() == typeof(ObservableCollection<EAnswer>))
             {
                 ObservableCollection<EAnswer> answers = (ObservableCollection<EAnswer>)sender; 
-                if(answers.Count>0){
-                EQuestion tmpQuestion = (answers.First<EAnswer>()).Question;
+                // Once the last answer is removed, the removed answer still names its question.
+                if(answers.Count>0 || e.Action == NotifyCollectionChangedAction.Remove){
+                EQuestion tmpQuestion = (answers.Count>0 ? answers.First<EAnswer>() : (EAnswer)e.OldItems[0]).Question;
                 if (tmpQuestion != null)
                 {
                     updateMaxResponsesNumber(tmpQuestion);
@@ -1263,9 +1265,9 @@ namespace QualeNex
             if (SyvonixAddIn.Context.Selection.Range != null)
             {
                 List<ContentControl> rangeContentControls = getRangeContentControls(SyvonixAddIn.Context.Selection.Range);
-                // Exactly one control must be inside or around the selection, otherwise nothing
-                // changes and an error is shown.
-                if (rangeContentControls.Count == 1)
+                // Exactly one control, and one the add-in made, must be inside or around the
+                // selection, otherwise nothing changes and an error is shown.
+                if (rangeContentControls.Count == 1 && m_controlObjectMap.ContainsKey(rangeContentControls[0].ID))
                 {
                     Range l_range = SyvonixAddIn.Context.Selection.Range;
 
