@@ -31,7 +31,7 @@ namespace QualeNex
         int m_maxOrder = 1;
         int m_previousOrder = -1;
         bool m_lockSetSelectedQuestion = false;
-        int _id;
+        int m_nextQuestionId;
 
         ESettings m_settings;
         Window_Settings m_settingsView;
@@ -176,26 +176,26 @@ namespace QualeNex
         {
             if (m_controlObjectMap.ContainsKey(ContentControl.ID))
             {
-                object answerObject = m_controlObjectMap[ContentControl.ID];
-                EQuestion stackPanelParent = null;
-                if (answerObject != null)
+                object mappedObject = m_controlObjectMap[ContentControl.ID];
+                EQuestion question = null;
+                if (mappedObject != null)
                 {
-                    if (answerObject.GetType() == typeof(EQuestion))
+                    if (mappedObject.GetType() == typeof(EQuestion))
                     {
-                        stackPanelParent = (EQuestion)answerObject;
+                        question = (EQuestion)mappedObject;
                     }
-                    else if (answerObject.GetType() == typeof(EAnswer))
+                    else if (mappedObject.GetType() == typeof(EAnswer))
                     {
-                        stackPanelParent = ((EAnswer)answerObject).Question;
+                        question = ((EAnswer)mappedObject).Question;
                     }
-                    else if (answerObject.GetType() == typeof(EItem))
+                    else if (mappedObject.GetType() == typeof(EItem))
                     {
-                        stackPanelParent = ((EItem)answerObject).Question;
+                        question = ((EItem)mappedObject).Question;
                     }
                     // The lock is raised while the pane selection changes so that the selection
                     // handler can tell the change came from the document and not from the user.
                     m_lockSetSelectedQuestion = true;
-                    m_view.setSelectedQuestion(stackPanelParent);
+                    m_view.setSelectedQuestion(question);
                     m_lockSetSelectedQuestion = false;
                 }
             }
@@ -338,7 +338,6 @@ namespace QualeNex
                         // by scanning mapped keys for a matching ParentId and attached here, so
                         // load order between parent and child does not matter.
                         List<EQuestion> childrens = m_objectControlMap.Keys
-                                .Cast<Object>()
                                 .Where(l_key => l_key.GetType() == typeof(EQuestion) && ((EQuestion)l_key).ParentId == l_question.Id)
                                 .Select(l_key => (EQuestion)l_key)
                                 .ToList<EQuestion>();
@@ -369,15 +368,15 @@ namespace QualeNex
                         EAnswer l_answer = (EAnswer)l_object;
                         if (m_controlObjectMap.ContainsKey(l_answer.QuestionId))
                         {
-                            EQuestion cont = (EQuestion)m_controlObjectMap[l_answer.QuestionId];
-                            l_answer.Question = cont;
+                            EQuestion question = (EQuestion)m_controlObjectMap[l_answer.QuestionId];
+                            l_answer.Question = question;
                             l_answer.PropertyChanged += new PropertyChangedEventHandler(Object_PropertyChanged);
-                            if (cont.Answers == null)
+                            if (question.Answers == null)
                             {
-                                cont.Answers = new ObservableCollection<EAnswer>();
-                                cont.Answers.CollectionChanged += new NotifyCollectionChangedEventHandler(Answers_CollectionChanged);
+                                question.Answers = new ObservableCollection<EAnswer>();
+                                question.Answers.CollectionChanged += new NotifyCollectionChangedEventHandler(Answers_CollectionChanged);
                             }
-                            cont.Answers.Add(l_answer);
+                            question.Answers.Add(l_answer);
                         }
                     }
                     else if (l_object.GetType() == typeof(EItem))
@@ -385,15 +384,15 @@ namespace QualeNex
                         EItem item = (EItem)l_object;
                         if (m_controlObjectMap.ContainsKey(item.QuestionId))
                         {
-                            EQuestion cont = (EQuestion)m_controlObjectMap[item.QuestionId];
-                            item.Question = cont;
+                            EQuestion question = (EQuestion)m_controlObjectMap[item.QuestionId];
+                            item.Question = question;
                             item.PropertyChanged += new PropertyChangedEventHandler(Object_PropertyChanged);
-                            if (cont.Items == null)
+                            if (question.Items == null)
                             {
-                                cont.Items = new ObservableCollection<EItem>();
-                                cont.Items.CollectionChanged += new NotifyCollectionChangedEventHandler(Items_CollectionChanged);
+                                question.Items = new ObservableCollection<EItem>();
+                                question.Items.CollectionChanged += new NotifyCollectionChangedEventHandler(Items_CollectionChanged);
                             }
-                            cont.Items.Add(item);
+                            question.Items.Add(item);
                         }
                     }
                     // The object's Id is replaced by the current control ID after loading, because
@@ -792,26 +791,26 @@ namespace QualeNex
                 ObservableCollection<EAnswer> answers = (ObservableCollection<EAnswer>)sender; 
                 // Once the last answer is removed, the removed answer still names its question.
                 if(answers.Count>0 || e.Action == NotifyCollectionChangedAction.Remove){
-                EQuestion tmpQuestion = (answers.Count>0 ? answers.First<EAnswer>() : (EAnswer)e.OldItems[0]).Question;
-                if (tmpQuestion != null)
+                EQuestion question = (answers.Count>0 ? answers.First<EAnswer>() : (EAnswer)e.OldItems[0]).Question;
+                if (question != null)
                 {
-                    updateMaxResponsesNumber(tmpQuestion);
+                    updateMaxResponsesNumber(question);
                 }
                 }
             }
         }
 
-        private void updateMaxResponsesNumber(EQuestion l_question)
+        private void updateMaxResponsesNumber(EQuestion p_question)
         {
             // A user-set maximum is kept; otherwise it follows the answer count capped by the
             // default, so 5 answers with a default of 3 gives 3, and no answers gives 0.
-            if (!l_question.MaxResponseNumberSetted)
+            if (!p_question.MaxResponseNumberSetted)
             {
-                l_question.MaxResponseNumber
-                    = Math.Min((l_question.Answers != null ? l_question.Answers.Count : 0), m_settings.DefaultMaxResponseNumber);
+                p_question.MaxResponseNumber
+                    = Math.Min((p_question.Answers != null ? p_question.Answers.Count : 0), m_settings.DefaultMaxResponseNumber);
                 // The flag is set back to false because assigning MaxResponseNumber may mark it as
                 // user-set, which would stop later automatic updates.
-                l_question.MaxResponseNumberSetted = false;
+                p_question.MaxResponseNumberSetted = false;
             }
         }
 
@@ -828,13 +827,13 @@ namespace QualeNex
             else{
                 title = cleanText(p_questionRange.Text);
             }
-            string cpShortCut = cleanText(p_shortcut);
+            string shortcut = cleanText(p_shortcut);
             // The shortcut is never longer than the title; a 40-character selection on a
             // 12-character title gives the 12-character title as shortcut.
-            if (title != null && cpShortCut != null && title.Length < cpShortCut.Length) {
-                cpShortCut = title;
+            if (title != null && shortcut != null && title.Length < shortcut.Length) {
+                shortcut = title;
             }
-            EQuestion question = new EQuestion(title, cpShortCut, cpShortCut, null, p_questionType, null, m_settings.DefaultAllowDontKnow);
+            EQuestion question = new EQuestion(title, shortcut, shortcut, null, p_questionType, null, m_settings.DefaultAllowDontKnow);
 
             if (p_createContentControl)
             {
@@ -879,7 +878,7 @@ namespace QualeNex
                 // Question IDs come from a per-controller counter that starts at 0 on each load
                 // and are used in bookmark names, so a bookmark name already in the document makes
                 // Add fail.
-                question.Id = (_id++).ToString();
+                question.Id = (m_nextQuestionId++).ToString();
 
                 SyvonixAddIn.Context.ActiveDocument.Bookmarks.Add("bookmark" + question.Id, p_questionRange);
                 m_view.setSelectedQuestion(question);
@@ -1095,7 +1094,7 @@ namespace QualeNex
         }
 
 
-        #region Rangeliens
+        #region CleanRange
 
         private void cleanRange(Range p_range)
         {
