@@ -10,14 +10,14 @@ namespace PelviZo
     {
         private String m_itemText;
         private EQuestion m_question;
-        private String m_QuestionId;
+        private String m_questionId;
 
         public String QuestionId
         {
             // While a question is linked its current Id wins over the stored value; the stored
             // value serves after deserialisation, before the link is rebuilt.
-            get { return Question == null ? m_QuestionId : Question.Id; }
-            set { m_QuestionId = value; }
+            get { return Question == null ? m_questionId : Question.Id; }
+            set { m_questionId = value; }
         }
 
         /// <summary>

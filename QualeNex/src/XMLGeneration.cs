@@ -85,8 +85,7 @@ public class XMLGeneration
     /// </summary>
     private List<EQuestion> orderQuestions(ObservableCollection<EQuestion> p_questions)
     {
-        // The Cast does not filter anything here, because the collection is already typed.
-        return p_questions.Cast<EQuestion>().OrderBy(l_question => l_question.Order).ToList();
+        return p_questions.OrderBy(l_question => l_question.Order).ToList();
     }
 
     /// <summary>
@@ -111,11 +110,11 @@ public class XMLGeneration
     /// <summary> 
     /// Méthode permettant de créer l'appel du programme d'Syvonix Design pour générer le questionnaire et de ne pas bloquer l'application Word
     /// </summary>
-    /// <param name="l_command">string - Chemin du fichier XML à lancer dans Syvonix Design</param>
-    public void executeCommandASync(object l_command)
+    /// <param name="p_command">string - Chemin du fichier XML à lancer dans Syvonix Design</param>
+    public void executeCommandASync(object p_command)
     {
         //On lance l'appel de l'exécutable en passant en paramètre le chemin du fichier XML généré
-        var l_commandExecutor = new CommandExecutor(l_command.ToString());
+        var l_commandExecutor = new CommandExecutor(p_command.ToString());
         // The tool runs on a separate thread so Word is not blocked while the external program
         // starts; nothing waits for it or reads its result.
         var l_thread = new Thread(l_commandExecutor.execute);

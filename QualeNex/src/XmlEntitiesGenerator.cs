@@ -28,11 +28,11 @@ namespace QualeNex
 
 			try
 			{
-				using (StringWriter p_writer = new StringWriter())
+				using (StringWriter l_writer = new StringWriter())
 				{
-					toSerialize.Serialize(p_writer, p_object);
+					toSerialize.Serialize(l_writer, p_object);
 
-					return p_writer.ToString();
+					return l_writer.ToString();
 				}
 			}
 			catch (Exception ex)
@@ -50,27 +50,27 @@ namespace QualeNex
 		{
 			// The XML is parsed once only to read the root element name; the serializer then reads
 			// the raw string again, so malformed input throws here before any type is chosen.
-			XElement xDocument = XElement.Parse(p_xml);
+			XElement rootElement = XElement.Parse(p_xml);
 			XmlSerializer xmlSerializer = null;
 			// Matching is on the exact, case-sensitive root name, with no namespace.
 			// "ArrayOfEQuestion" is the root XmlSerializer writes for a collection of EQuestion.
-			if (xDocument.Name.ToString() == "EQuestion")
+			if (rootElement.Name.ToString() == "EQuestion")
 			{
 				xmlSerializer = new XmlSerializer(typeof(EQuestion));
 			}
-			else if (xDocument.Name.ToString() == "EAnswer")
+			else if (rootElement.Name.ToString() == "EAnswer")
 			{
 				xmlSerializer = new XmlSerializer(typeof(EAnswer));
 			}
-			else if (xDocument.Name.ToString() == "EItem")
+			else if (rootElement.Name.ToString() == "EItem")
 			{
 				xmlSerializer = new XmlSerializer(typeof(EItem));
 			}
-			else if (xDocument.Name.ToString() == "ESettings")
+			else if (rootElement.Name.ToString() == "ESettings")
 			{
 				xmlSerializer = new XmlSerializer(typeof(ESettings));
 			}
-			else if (xDocument.Name.ToString() == "ArrayOfEQuestion")
+			else if (rootElement.Name.ToString() == "ArrayOfEQuestion")
 			{
 				xmlSerializer = new XmlSerializer(typeof(System.Collections.ObjectModel.ObservableCollection<EQuestion>));
 			}
