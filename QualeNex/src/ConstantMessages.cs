@@ -16,10 +16,7 @@ namespace QualeNex
         public static string CHANGEQUESTIONTYPELOOP = Resources.CHANGEQUESTIONTYPELOOP;
         public static string INVALIDOPERATION = Resources.INVALIDOPERATION;
         public static string WHOLETABLESELECTED = Resources.WHOLETABLESELECTED;
-        /// <summary>
-        /// This field reads the DESIGNNOTPRESENT resource, whose name differs from the field name.
-        /// </summary>
-        public static string ASKIADESIGNNOTPRESENT = Resources.DESIGNNOTPRESENT;
+        public static string DESIGNNOTPRESENT = Resources.DESIGNNOTPRESENT;
         public static string INCORRECTSELECTION = Resources.INCORRECTSELECTION;
     }
 }
