@@ -96,7 +96,7 @@ namespace QualeNex
             this.button_questionSingle.Name = "button_questionSingle";
             this.button_questionSingle.ShowImage = true;
             this.button_questionSingle.SuperTip = "Markup the text of the selected paragraph as a single question. (CTRL + q + s)";
-            this.button_questionSingle.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.button_questionClosed_Click);
+            this.button_questionSingle.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.button_questionSingle_Click);
             // 
             // button_multipleQuestion
             // 
@@ -149,7 +149,7 @@ namespace QualeNex
             this.button_loopQuestionSingle.ShowImage = true;
             this.button_loopQuestionSingle.SuperTip = "Markup the text of the selected paragraph as a loop single question. (CTRL + l + " +
     "s)";
-            this.button_loopQuestionSingle.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.button_loopQuestion_Click);
+            this.button_loopQuestionSingle.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.button_loopQuestionSingle_Click);
             // 
             // button_loopQuestionMultiple
             // 

@@ -39,11 +39,7 @@ namespace QualeNex
             ControllerFacade.createDate();
         }
 
-        /// <summary>
-        /// Wired to the "Single" button in the designer; the handler name says closed but it
-        /// creates a single question.
-        /// </summary>
-        private void button_questionClosed_Click(object sender, RibbonControlEventArgs e)
+        private void button_questionSingle_Click(object sender, RibbonControlEventArgs e)
         {
             ControllerFacade.createSingle();
         }
@@ -53,11 +49,7 @@ namespace QualeNex
             ControllerFacade.createAnswer();
         }
 
-        /// <summary>
-        /// Wired only to "Loop - Single"; "Loop - Multiple" has its own handler, so reusing this
-        /// one for both would make multiple loops single.
-        /// </summary>
-        private void button_loopQuestion_Click(object sender, RibbonControlEventArgs e)
+        private void button_loopQuestionSingle_Click(object sender, RibbonControlEventArgs e)
         {
             ControllerFacade.createLoopSingle();
         }
